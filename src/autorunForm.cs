@@ -383,8 +383,14 @@ namespace autorun
 				if ( (drive.IsReady == true) && (drive.DriveFormat == "CDFS"))	
 				{
 					string[] cdLabel = drive.VolumeLabel.Split('-');
-					// Requires a label with at least two '-' fields; the last character of the
-					// second one picks the release. For example, "PWP-20101-i586" gives "1".
+					// A label without three '-' fields, or with an empty second or third one, is
+					// not a release disc and is skipped.
+					if ((cdLabel.Length < 3) || (cdLabel[1].Length == 0) || (cdLabel[2].Length == 0))
+					{
+						continue;
+					}
+					// The last character of the second field picks the release. For example,
+					// "PWP-20101-i586" gives "1".
 					string archLabel = cdLabel[1].ToString().Substring(cdLabel[1].ToString().Length - 1);
 
 					// An unlisted prefix keeps the designer text of product_label, and the version
@@ -405,10 +411,10 @@ namespace autorun
 					}
 					if (archLabel == "1")
 					{
-						// TrimEnd strips every trailing '1', so "20101" shows as "2010 Spring" and
-						// gives version "2010.1".
-						product_label.Text += " " + (cdLabel[1].TrimEnd('1')).ToString() + " Spring";
-						version = (cdLabel[1].TrimEnd('1')).ToString() + ".1";
+						// Only the last '1' is cut, so "20101" shows as "2010 Spring" and gives
+						// version "2010.1", and "20111" gives "2011".
+						product_label.Text += " " + (cdLabel[1].Substring(0, cdLabel[1].Length - 1)).ToString() + " Spring";
+						version = (cdLabel[1].Substring(0, cdLabel[1].Length - 1)).ToString() + ".1";
 					}
 					else
 					{
@@ -511,6 +517,7 @@ namespace autorun
 					langCode = "-ru.example/community";
 					break;
 				case "zh":
+				default:
 					langCode = ".example/en/community";
 					break;
 			}

@@ -132,6 +132,8 @@ namespace autorun.Tests
 		[InlineData("CDFS:One-2010-KDE", "One 2010", "32-bit", "Restart")]
 		[InlineData("CDFS:Free-2010-x86_64", "Free 2010", "64-bit", "Install")]
 		[InlineData("NTFS:PWP-20101-i586;CDFS", "Linux", "32/64-bit", "Install")]
+		[InlineData("CDFS:PWP-20111-x86_64", "Powerpack 2011 Spring", "64-bit", "Install")]
+		[InlineData("CDFS:PWP-20101-i586;CDFS:DATA;CDFS:PWP--i586;CDFS:Free-2010-", "Powerpack 2010 Spring", "32-bit", "Install")]
 		public void LabelRules(string drives, string product, string arch, string install)
 		{
 			Show(drives);
