@@ -391,11 +391,11 @@ namespace autorun
 					}
 					// The last character of the second field picks the release. For example,
 					// "PWP-20101-i586" gives "1".
-					string archLabel = cdLabel[1].ToString().Substring(cdLabel[1].ToString().Length - 1);
+					string archLabel = cdLabel[1].Substring(cdLabel[1].Length - 1);
 
 					// An unlisted prefix keeps the designer text of product_label, and the version
 					// is still appended to it.
-					switch (cdLabel[0].ToString())
+					switch (cdLabel[0])
 					{
 						case "Free":
 							product_label.Text = "Free";
@@ -413,21 +413,21 @@ namespace autorun
 					{
 						// Only the last '1' is cut, so "20101" shows as "2010 Spring" and gives
 						// version "2010.1", and "20111" gives "2011".
-						product_label.Text += " " + (cdLabel[1].Substring(0, cdLabel[1].Length - 1)).ToString() + " Spring";
-						version = (cdLabel[1].Substring(0, cdLabel[1].Length - 1)).ToString() + ".1";
+						product_label.Text += " " + cdLabel[1].Substring(0, cdLabel[1].Length - 1) + " Spring";
+						version = cdLabel[1].Substring(0, cdLabel[1].Length - 1) + ".1";
 					}
 					else
 					{
-						product_label.Text += " " + cdLabel[1].ToString();
+						product_label.Text += " " + cdLabel[1];
 						// Here the field does not end in '1', so TrimEnd changes nothing: "2010"
 						// gives "2010.0".
-						version = (cdLabel[1].TrimEnd('1')).ToString() + ".0";
+						version = cdLabel[1].TrimEnd('1') + ".0";
 					}
 					// For "One" the third field names the desktop, which UpdateUI checks, and the
 					// architecture is always shown as 32-bit.
-					if (cdLabel[0].ToString() == "One")
+					if (cdLabel[0] == "One")
 					{
-						desktop = cdLabel[2].ToString();
+						desktop = cdLabel[2];
 						arch_label.Text = "32-bit";
 					}
 					else 
@@ -461,7 +461,7 @@ namespace autorun
 			// Uses only the language part of the UI culture. "pt-BR" becomes "pt-br" and "zh-CN"
 			// becomes "zh-hans".
 			string[] lang = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.Split('-');
-			string urlLang = lang[0].ToString();
+			string urlLang = lang[0];
 
 			switch(urlLang)
 			{
@@ -482,7 +482,7 @@ namespace autorun
 		private void notes_button_Click(object sender, System.EventArgs e)
 		{
 			string[] lang = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.Split('-');
-			string langCode = lang[0].ToString();
+			string langCode = lang[0];
 			// If no disc matched, version is null and the page name is just "_Notes".
 			string notesUrl = "http://wiki.vendor.example/" + langCode + "/" + version + "_Notes";
 			System.Diagnostics.Process.Start(notesUrl);
@@ -491,7 +491,7 @@ namespace autorun
 		private void community_button_Click(object sender, System.EventArgs e)
 		{
 			string[] lang = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.Split('-');
-			string langCode = lang[0].ToString();
+			string langCode = lang[0];
 
 			switch(langCode)
 			{
@@ -532,10 +532,8 @@ namespace autorun
 
 		private void install_button_Click(object sender, System.EventArgs e)
 		{
-			DialogResult result = DialogResult.None;
-
 			// Warning message, ask for confirm
-			result = MessageBox.Show(m_ResourceManager.GetString("textWarningReboot"), m_ResourceManager.GetString("labelInstallButton"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+			DialogResult result = MessageBox.Show(m_ResourceManager.GetString("textWarningReboot"), m_ResourceManager.GetString("labelInstallButton"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 			if (result == DialogResult.Yes)
 			{
 				// Restarts with zero delay once confirmed.
