@@ -391,7 +391,7 @@ namespace autorun
 					}
 					// The last character of the second field picks the release. For example,
 					// "PWP-20101-i586" gives "1".
-					string archLabel = cdLabel[1].Substring(cdLabel[1].Length - 1);
+					string releaseDigit = cdLabel[1].Substring(cdLabel[1].Length - 1);
 
 					// An unlisted prefix keeps the designer text of product_label, and the version
 					// is still appended to it.
@@ -409,7 +409,7 @@ namespace autorun
 							product_label.Text = "Powerpack";
 							break;
 					}
-					if (archLabel == "1")
+					if (releaseDigit == "1")
 					{
 						// Only the last '1' is cut, so "20101" shows as "2010 Spring" and gives
 						// version "2010.1", and "20111" gives "2011".
