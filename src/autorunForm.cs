@@ -35,7 +35,7 @@ namespace autorun
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Label arch_label;
 		private System.Windows.Forms.Label product_label;
-		private System.Windows.Forms.ToolTip gb_tooltip;
+		private System.Windows.Forms.ToolTip flag_tooltip;
 		private System.Windows.Forms.PictureBox flagCN;
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace autorun
 			this.install_button = new System.Windows.Forms.Button();
 			this.community_button = new System.Windows.Forms.Button();
 			this.store_button = new System.Windows.Forms.Button();
-			this.gb_tooltip = new System.Windows.Forms.ToolTip(this.components);
+			this.flag_tooltip = new System.Windows.Forms.ToolTip(this.components);
 			this.flagRU = new System.Windows.Forms.PictureBox();
 			this.flagBR = new System.Windows.Forms.PictureBox();
 			this.flagIT = new System.Windows.Forms.PictureBox();
@@ -158,7 +158,7 @@ namespace autorun
 			resources.ApplyResources(this.flagCN, "flagCN");
 			this.flagCN.Name = "flagCN";
 			this.flagCN.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagCN, resources.GetString("flagCN.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagCN, resources.GetString("flagCN.ToolTip"));
 			this.flagCN.Click += new System.EventHandler(this.flagCN_Click);
 			// 
 			// MDVlink
@@ -226,11 +226,11 @@ namespace autorun
 			this.store_button.UseVisualStyleBackColor = false;
 			this.store_button.Click += new System.EventHandler(this.store_button_Click);
 			// 
-			// gb_tooltip
+			// flag_tooltip
 			// 
-			this.gb_tooltip.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(184)), ((System.Byte)(188)), ((System.Byte)(219)));
-			this.gb_tooltip.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(33)), ((System.Byte)(68)), ((System.Byte)(156)));
-			this.gb_tooltip.IsBalloon = true;
+			this.flag_tooltip.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(184)), ((System.Byte)(188)), ((System.Byte)(219)));
+			this.flag_tooltip.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(33)), ((System.Byte)(68)), ((System.Byte)(156)));
+			this.flag_tooltip.IsBalloon = true;
 			// 
 			// flagRU
 			// 
@@ -239,7 +239,7 @@ namespace autorun
 			resources.ApplyResources(this.flagRU, "flagRU");
 			this.flagRU.Name = "flagRU";
 			this.flagRU.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagRU, resources.GetString("flagRU.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagRU, resources.GetString("flagRU.ToolTip"));
 			this.flagRU.Click += new System.EventHandler(this.flagRU_Click);
 			// 
 			// flagBR
@@ -249,7 +249,7 @@ namespace autorun
 			resources.ApplyResources(this.flagBR, "flagBR");
 			this.flagBR.Name = "flagBR";
 			this.flagBR.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagBR, resources.GetString("flagBR.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagBR, resources.GetString("flagBR.ToolTip"));
 			this.flagBR.Click += new System.EventHandler(this.flagBR_Click);
 			// 
 			// flagIT
@@ -259,7 +259,7 @@ namespace autorun
 			resources.ApplyResources(this.flagIT, "flagIT");
 			this.flagIT.Name = "flagIT";
 			this.flagIT.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagIT, resources.GetString("flagIT.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagIT, resources.GetString("flagIT.ToolTip"));
 			this.flagIT.Click += new System.EventHandler(this.flagIT_Click);
 			// 
 			// flagES
@@ -269,7 +269,7 @@ namespace autorun
 			resources.ApplyResources(this.flagES, "flagES");
 			this.flagES.Name = "flagES";
 			this.flagES.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagES, resources.GetString("flagES.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagES, resources.GetString("flagES.ToolTip"));
 			this.flagES.Click += new System.EventHandler(this.flagES_Click);
 			// 
 			// flagDE
@@ -279,7 +279,7 @@ namespace autorun
 			resources.ApplyResources(this.flagDE, "flagDE");
 			this.flagDE.Name = "flagDE";
 			this.flagDE.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagDE, resources.GetString("flagDE.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagDE, resources.GetString("flagDE.ToolTip"));
 			this.flagDE.Click += new System.EventHandler(this.flagDE_Click);
 			// 
 			// flagFR
@@ -289,7 +289,7 @@ namespace autorun
 			resources.ApplyResources(this.flagFR, "flagFR");
 			this.flagFR.Name = "flagFR";
 			this.flagFR.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagFR, resources.GetString("flagFR.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagFR, resources.GetString("flagFR.ToolTip"));
 			this.flagFR.Click += new System.EventHandler(this.flagFR_Click);
 			// 
 			// flagGB
@@ -299,7 +299,7 @@ namespace autorun
 			resources.ApplyResources(this.flagGB, "flagGB");
 			this.flagGB.Name = "flagGB";
 			this.flagGB.TabStop = false;
-			this.gb_tooltip.SetToolTip(this.flagGB, resources.GetString("flagGB.ToolTip"));
+			this.flag_tooltip.SetToolTip(this.flagGB, resources.GetString("flagGB.ToolTip"));
 			this.flagGB.Click += new System.EventHandler(this.flagGB_Click);
 			// 
 			// panel1
