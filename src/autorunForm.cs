@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace autorun
 {
 	/// <summary>
-	/// Description résumée de Form1.
+	/// Description résumée de autorunForm.
 	/// </summary>
 	public class autorunForm : System.Windows.Forms.Form
 	{
@@ -168,7 +168,7 @@ namespace autorun
 			this.MDVlink.Name = "MDVlink";
 			this.MDVlink.TabStop = true;
 			this.MDVlink.VisitedLinkColor = System.Drawing.Color.FromArgb(((System.Byte)(33)), ((System.Byte)(68)), ((System.Byte)(156)));
-			this.MDVlink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MDVlink_LinkClicked_1);
+			this.MDVlink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.MDVlink_LinkClicked);
 			// 
 			// notes_button
 			// 
@@ -351,7 +351,7 @@ namespace autorun
 			this.MaximizeBox = false;
 			this.Name = "autorunForm";
 			this.Opacity = 0.96;
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.autorunForm_Load);
 			this.panel2.ResumeLayout(false);
 			this.panel2.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.flagCN)).EndInit();
@@ -374,7 +374,7 @@ namespace autorun
 		/*
 		 * "Label" - Find ISO label and configure UI
 		 */
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void autorunForm_Load(object sender, System.EventArgs e)
 		{
 			// Every ready CDFS drive is read in turn, so with several discs the last one sets the
 			// labels, version and desktop.
@@ -456,7 +456,7 @@ namespace autorun
 			UpdateUI();
 		}
 
-		private void MDVlink_LinkClicked_1(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void MDVlink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			// Uses only the language part of the UI culture. "pt-BR" becomes "pt-br" and "zh-CN"
 			// becomes "zh-hans".
